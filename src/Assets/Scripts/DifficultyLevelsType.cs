@@ -1,0 +1,11 @@
+namespace Assets.Scripts
+{
+    public enum DifficultyLevelsType
+    {
+        EasierThanEasy,
+        Easy,
+        Normal,
+        Hard,
+        HarderThanHard
+    }
+}

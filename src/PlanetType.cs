@@ -1,0 +1,6 @@
+/// <summary>
+/// Groups planets in LevelController's PlanetList.
+/// </summary>
+public enum PlanetType
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Marks the player object, named "Player".
+/// </summary>
+public class PlayerController : MonoBehaviour
+{
+}
