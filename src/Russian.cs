@@ -1,11 +1,11 @@
 using UnityEngine;
 
 /// <summary>
-/// Reports English as its language, so English, listed first, is always chosen over it.
+/// Chosen when the device language is Russian; {0} takes the count.
 /// </summary>
 public class Russian : ILanguage
 {
-    public SystemLanguage Language { get { return SystemLanguage.English; } }
+    public SystemLanguage Language { get { return SystemLanguage.Russian; } }
     public void Load()
     {
         LanguageDefinition.BestScoreText = "Лучший результат";
