@@ -82,9 +82,8 @@ public class MapVisibilityController : MonoBehaviour
         {
             if (gameObject.GetInstanceID() != _stars[i].GetInstanceID())
             {
-                // The first argument is the target too, so each other star is placed on this
-                // object's position.
-                _stars[i].gameObject.transform.position = Vector3.MoveTowards(this.transform.position, gameObject.transform.position, 0.06f * Time.deltaTime);
+                // Each other star steps 0.06 units a second toward this object.
+                _stars[i].gameObject.transform.position = Vector3.MoveTowards(_stars[i].transform.position, gameObject.transform.position, 0.06f * Time.deltaTime);
             }
         }
     }
