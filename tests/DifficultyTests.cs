@@ -1,9 +1,10 @@
 using Assets.Scripts;
+using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class DifficultyTests
+public class DifficultyTests : SceneTest
 {
     [Fact]
     public void TiersChangeAboveTheirUpperEdges()
@@ -20,5 +21,16 @@ public class DifficultyTests
             DataKeys.Score = score;
             Assert.Equal(tier, new DifficultyLevels().GetDifficultyLevel());
         }
+    }
+
+    [Fact]
+    public void LevelControllerAppliesTheHardTier()
+    {
+        DataKeys.Score = 300;
+        Add<LevelController>("Level");
+        Scene.Step(0.1f);
+        Assert.Equal(0.08f, GameParameter.PlanetSpeed);
+        Assert.Equal(0.018f, GameParameter.Acceleration);
+        Assert.Equal(0.35f, GameParameter.PlanetMagneticForce);
     }
 }
