@@ -64,6 +64,8 @@ namespace UnityEngine
 
         public static Color black => new Color(0, 0, 0);
 
+        public override string ToString() => $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})";
+
         public static Color Lerp(Color from, Color to, float t)
         {
             t = Math.Clamp(t, 0, 1);
