@@ -18,9 +18,11 @@ public class LevelController : MonoBehaviour
         DifficultyLevels = new DifficultyLevels();
 
         _player = GameObject.Find("Player");
-        // Start-up acceleration; the first Update overwrites it whenever a listed difficulty is
-        // selected.
+        // Start-up values, so a new game does not keep the last game's tier; the first Update
+        // overwrites them whenever a listed difficulty is selected.
         GameParameter.Acceleration = 0.008f;
+        GameParameter.PlanetSpeed = 0.008f;
+        GameParameter.PlanetMagneticForce = 0.25f;
     }
      
     void Update()

@@ -32,5 +32,13 @@ public class DifficultyTests : SceneTest
         Assert.Equal(0.08f, GameParameter.PlanetSpeed);
         Assert.Equal(0.018f, GameParameter.Acceleration);
         Assert.Equal(0.35f, GameParameter.PlanetMagneticForce);
+
+        // The next game starts from the start-up values, not this game's tier.
+        Scene.Clear();
+        DataKeys.Score = 0;
+        Add<LevelController>("Level");
+        Scene.Step(0.1f);
+        Assert.Equal(0.008f, GameParameter.PlanetSpeed);
+        Assert.Equal(0.25f, GameParameter.PlanetMagneticForce);
     }
 }

@@ -48,6 +48,12 @@ public class ViewTests : SceneTest
         audio.IsMute(true).IsLoop(true);
         Assert.Equal(0f, source.volume);
         Assert.True(source.loop);
+
+        var music = audio.Sounds[0].Source;
+        audio.Find("Music").Play();
+        audio.Mute();
+        Assert.Same(music, audio.Sounds[0].Source);
+        Assert.Equal(0f, music.volume);
     }
 
     [Fact]

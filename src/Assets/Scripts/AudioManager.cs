@@ -86,15 +86,12 @@ namespace Assets.Scripts
         }
 
         /// <summary>
-        /// Adds a fresh AudioSource for every sound and repoints Source to it, so earlier sources
-        /// stay on the object.
+        /// Zeroes the volume of every sound's own AudioSource, playing or not.
         /// </summary>
         public void Mute()
         {
             foreach (var sound in Sounds)
             {
-                sound.Source = gameObject.AddComponent<AudioSource>();
-                sound.Source.clip = sound.AudioClip;
                 sound.Source.volume = 0;
             }
         }
