@@ -3,12 +3,12 @@ using UnityEngine;
 public class ParticleController : MonoBehaviour
 {
     SpriteRenderer _spriteRenderer;
-    ParticleColor _particleController;
+    ParticleColor _particleColor;
 
     void Start()
     {
         _spriteRenderer = GetComponent<SpriteRenderer>();
-        _particleController = GetComponentInChildren<ParticleColor>();
+        _particleColor = GetComponentInChildren<ParticleColor>();
     }
 
     /// <summary>
@@ -18,9 +18,9 @@ public class ParticleController : MonoBehaviour
     void Update()
     {
 
-        if (_particleController != null)
+        if (_particleColor != null)
         {
-            _particleController.Change(_spriteRenderer.color);
+            _particleColor.Change(_spriteRenderer.color);
         }
 
 
